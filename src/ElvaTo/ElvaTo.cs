@@ -252,7 +252,7 @@ namespace ElvaTo
                         // each iteration retrieves one test into parser.
                         if (folder.TestList[j].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.HiveTest")
                         {
-                            HiveTest hivetest = (HiveTest)folder.TestList[j];
+                            RALNOZA.QSPRTreeSchemaLibrary.HiveTest hivetest = (RALNOZA.QSPRTreeSchemaLibrary.HiveTest)folder.TestList[j];
 
                             PrintHiveTest(hivetest, -1, null);
                         }
@@ -281,7 +281,7 @@ namespace ElvaTo
 
 
         // supports ".NET" ".JS" and "CTS" test schemas
-        private void PrintHiveTest(HiveTest HiveTest, int LCIndex, LoopScenarioValues scenarios)
+        private void PrintHiveTest(RALNOZA.QSPRTreeSchemaLibrary.HiveTest HiveTest, int LCIndex, LoopScenarioValues scenarios)
         {
 
             // ignore disabled tests
@@ -400,7 +400,7 @@ namespace ElvaTo
                         // for each test ...
                         if (Folder.TestList[i].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.HiveTest")
                         {
-                            HiveTest hivetest = (HiveTest)Folder.TestList[i];
+                            RALNOZA.QSPRTreeSchemaLibrary.HiveTest hivetest = (RALNOZA.QSPRTreeSchemaLibrary.HiveTest)Folder.TestList[i];
 
                             PrintHiveTest(hivetest, j, scenarios);
                         }
@@ -432,7 +432,7 @@ namespace ElvaTo
                     {
                         if (Folder.TestList[j].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.HiveTest")
                         {
-                            HiveTest hivetest = (HiveTest)Folder.TestList[j];
+                            RALNOZA.QSPRTreeSchemaLibrary.HiveTest hivetest = (RALNOZA.QSPRTreeSchemaLibrary.HiveTest)Folder.TestList[j];
 
                             PrintHiveTest(hivetest, LCIndex, parent_scenarios);
                         }
@@ -454,7 +454,7 @@ namespace ElvaTo
                     {
                         if (Folder.TestList[j].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.HiveTest")
                         {
-                            HiveTest hivetest = (HiveTest)Folder.TestList[j];
+                            RALNOZA.QSPRTreeSchemaLibrary.HiveTest hivetest = (RALNOZA.QSPRTreeSchemaLibrary.HiveTest)Folder.TestList[j];
 
                             PrintHiveTest(hivetest, -1, null);
                         }

@@ -663,6 +663,9 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 
         /// <remarks/>
         UpperLimit,
+
+        /// <remarks/>
+        ReverseGlobalVariable,
     }
 
     /// <remarks/>
