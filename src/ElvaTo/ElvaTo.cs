@@ -20,8 +20,7 @@ namespace ElvaTo
     public class QSPR3XTT : _QSPR3XTT
     {
         /// <summary>
-        /// Used only in the INI header. Loading a file never sets it, so the header's source line
-        /// stays empty.
+        /// Used only in the INI header: the path of the last tree file loaded.
         /// </summary>
         private string mXttFilePath;
         private List<TestInfo> TestInfos;
@@ -70,8 +69,9 @@ namespace ElvaTo
 
                     RALNOZA.QSPRTreeSchemaLibrary.TestParameter testParam = (RALNOZA.QSPRTreeSchemaLibrary.TestParameter)DotNetTestProperties.Parameters.ParameterCls[i2];
 
-                    // With an empty LoopConditions list, name and value are never assigned here
-                    // and stay null, unlike the Hive variant, which sets placeholder strings.
+                    param.mParameterName = "PARAM_UNKNOWN";           // a defalut string in case we never see this parameter name in any loop condition
+                    param.mParameterValue = "PARAM__VALUE_UNKNOWN";   // a defalut string in case we never see this parameter name in any loop condition
+
                     if (scenarios != null)
                     {
                         // parameter is looping test name/index match between loop condition and current test  and
@@ -233,6 +233,7 @@ namespace ElvaTo
         public bool LoadRFCalXTT(string path)
         {
             bool status = true;
+            mXttFilePath = path;
 
             // Deserialize the RF-Tree, in effect "loading/parsing" the RF-Tree xml file including all structures
             SerializeComponents tree = QSPRTreeSchema.LoadTree(path);
@@ -577,8 +578,6 @@ namespace ElvaTo
                     TestParameter param = new TestParameter();
                     TestInfos[i].GetParameter(j,ref param);
 
-                    // Parameter names are copied as they are, so a null name from a loop-scenario
-                    // edge case would throw from ContainsKey.
                     if (!ParameterList.ContainsKey(param.mParameterName))
                     {
                         FILE.WriteLine("param." + param.mParameterName + ".value=" + param.mParameterValue);
