@@ -82,5 +82,25 @@ namespace ElvaToTests
             manager.Conditions.Add(Condition<BaseCondition>(ConditionType.None, CompareType.Constant, "", ""));
             Assert.False(manager.IsValid);
         }
+
+        [Fact]
+        public void ConditionMgr_reads_its_expression_into_the_fully_parenthesised_form()
+        {
+            ConditionMgr manager = new ConditionMgr();
+            manager.Expression = "A AND B OR NOT C";
+            Assert.Equal("( ( A AND B ) OR ( NOT C ) ) ", manager.FullParenExpression);
+            manager.Expression = "1 and (2 or 3) and not 4";
+            Assert.Equal("( ( 1 and ( 2 or 3 ) ) and ( not 4 ) ) ", manager.FullParenExpression);
+            manager.Expression = "(A)";
+            Assert.Equal("A ", manager.FullParenExpression);
+            manager.Expression = "";
+            Assert.Equal("", manager.FullParenExpression);
+            manager.Expression = "A AND (B OR";
+            Assert.Equal("", manager.FullParenExpression);
+
+            ConditionMgr built = new ConditionMgr("X or Y");
+            Assert.Equal("( X or Y ) ", built.FullParenExpression);
+            Assert.True(built.IsValid);
+        }
     }
 }

@@ -21,12 +21,12 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 		}
 
 		/// <summary>
-		/// This constructor leaves the token and condition lists null, so Conditions, IsValid and
-		/// FullParenExpression need them set first.
+		/// Sets the expression through the property, so its token list is filled.
 		/// </summary>
 		public ConditionMgr(string expression)
+			: this()
 		{
-			this.expression = expression;
+			this.Expression = expression;
 		}
 
 		public string Expression
@@ -38,6 +38,7 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 			set
 			{
 				this.expression = value;
+				this.ParseExpression();
 			}
 		}
 
@@ -203,6 +204,106 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 				}
 			}
 
+		}
+
+		// Reads the expression into fullParenExpr in its fully parenthesised form: NOT binds
+		// before AND, AND before OR, left to right. An expression that does not read so leaves
+		// the list empty.
+		private void ParseExpression()
+		{
+			List<TokenTypePair> tokens = new List<TokenTypePair>();
+			string spaced = (this.expression ?? "").Replace("(", " ( ").Replace(")", " ) ");
+			foreach (string word in spaced.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
+			{
+				TokenType type = TokenType.Condition;
+				switch (word.ToUpperInvariant())
+				{
+					case "(":
+						type = TokenType.OpParen;
+						break;
+					case ")":
+						type = TokenType.ClsParen;
+						break;
+					case "AND":
+						type = TokenType.And;
+						break;
+					case "OR":
+						type = TokenType.Or;
+						break;
+					case "NOT":
+						type = TokenType.Not;
+						break;
+				}
+				tokens.Add(new TokenTypePair(word, type));
+			}
+
+			int position = 0;
+			List<TokenTypePair> result = ParseJoined(tokens, ref position, TokenType.Or);
+			this.fullParenExpr = new List<TokenTypePair>();
+			if (result != null && position == tokens.Count)
+			{
+				this.fullParenExpr = result;
+			}
+		}
+
+		// Reads operands joined left to right by op: OR joins AND terms, AND joins operands.
+		// Returns null when the tokens do not read so.
+		private static List<TokenTypePair> ParseJoined(List<TokenTypePair> tokens, ref int position, TokenType op)
+		{
+			List<TokenTypePair> left = ParseTerm(tokens, ref position, op);
+			while (left != null && position < tokens.Count && tokens[position].Type == op)
+			{
+				TokenTypePair opToken = tokens[position++];
+				List<TokenTypePair> right = ParseTerm(tokens, ref position, op);
+				if (right == null)
+				{
+					return null;
+				}
+				left = Enclose(left, opToken, right);
+			}
+			return left;
+		}
+
+		private static List<TokenTypePair> ParseTerm(List<TokenTypePair> tokens, ref int position, TokenType op)
+		{
+			if (op == TokenType.Or)
+			{
+				return ParseJoined(tokens, ref position, TokenType.And);
+			}
+			if (position >= tokens.Count)
+			{
+				return null;
+			}
+			TokenTypePair token = tokens[position++];
+			switch (token.Type)
+			{
+				case TokenType.Condition:
+					return new List<TokenTypePair>(new TokenTypePair[] { token });
+				case TokenType.Not:
+					List<TokenTypePair> operand = ParseTerm(tokens, ref position, op);
+					return operand == null ? null : Enclose(new List<TokenTypePair>(), token, operand);
+				case TokenType.OpParen:
+					List<TokenTypePair> inner = ParseJoined(tokens, ref position, TokenType.Or);
+					if (inner == null || position >= tokens.Count || tokens[position].Type != TokenType.ClsParen)
+					{
+						return null;
+					}
+					position++;
+					return inner;
+			}
+			return null;
+		}
+
+		// "( left op right )"; left is empty for NOT.
+		private static List<TokenTypePair> Enclose(List<TokenTypePair> left, TokenTypePair op, List<TokenTypePair> right)
+		{
+			List<TokenTypePair> result = new List<TokenTypePair>();
+			result.Add(new TokenTypePair("(", TokenType.OpParen));
+			result.AddRange(left);
+			result.Add(op);
+			result.AddRange(right);
+			result.Add(new TokenTypePair(")", TokenType.ClsParen));
+			return result;
 		}
 
 		private string expression;
