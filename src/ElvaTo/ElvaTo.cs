@@ -238,8 +238,8 @@ namespace ElvaTo
             // Deserialize the RF-Tree, in effect "loading/parsing" the RF-Tree xml file including all structures
             SerializeComponents tree = QSPRTreeSchema.LoadTree(path);
 
-            // Results are appended to TestInfos, which is never cleared, so loading a second file
-            // adds its tests after the first file's tests.
+            // The tests of an earlier load are dropped, so only this file's tests are listed.
+            TestInfos.Clear();
             if (tree != null)
             {
                 for (int i = 0; i < tree.theRootTest.TestList.Count; i++)
@@ -247,6 +247,13 @@ namespace ElvaTo
                     // Every direct child of the root is cast to FolderTest. A test placed directly
                     // under the root would throw InvalidCastException here.
                     FolderTest folder = (FolderTest)tree.theRootTest.TestList[i];
+
+                    // a folder with loop scenarios lists its tests once per scenario
+                    if (folder.Properties.Scenarios != null)
+                    {
+                        PrintFolder(folder, -1, null);
+                        continue;
+                    }
 
                     for (int j = 0; j < folder.TestList.Count; j++)
                     {
@@ -679,9 +686,10 @@ namespace ElvaTo
                 CspParameters cspParams = new CspParameters();
                 // The seed is used as a key container name in the machine store, so the same seed
                 // returns the same persisted key pair on this machine rather than deriving one.
+                // A new container gets a 2048-bit key.
                 cspParams.KeyContainerName = seed;
                 cspParams.Flags = CspProviderFlags.UseMachineKeyStore;
-                RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(cspParams);
+                RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(2048, cspParams);
 
                 publicKey  = rsaProvider.ToXmlString(false);
                 // The string from ToXmlString(true) includes the private exponent and CRT
@@ -725,6 +733,7 @@ namespace ElvaTo
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
         }
 
@@ -756,9 +765,20 @@ namespace ElvaTo
                 if(status==true)
                 {
                     Console.WriteLine("The XML signature is valid.");
-                    // The file is parsed again from disk by path, so the contents read here are
-                    // not the same in-memory document that was verified.
-                    status = LoadQSPRTreeFile(path);
+                    // The verified document is parsed, not the file on disk, which may have
+                    // changed since it was verified.
+                    string verifiedPath = Path.GetTempFileName();
+                    status = false;
+                    try
+                    {
+                        xmlDoc.Save(verifiedPath);
+                        status = LoadQSPRTreeFile(verifiedPath);
+                        mXttFilePath = path;
+                    }
+                    finally
+                    {
+                        File.Delete(verifiedPath);
+                    }
                 }
                 else
                 {

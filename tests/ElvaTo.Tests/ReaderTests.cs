@@ -1,4 +1,5 @@
 using System.IO;
+using System.Security.Cryptography;
 using ElvaTo;
 using Xunit;
 
@@ -39,6 +40,11 @@ namespace ElvaToTests
             reader.GetTestParameterInfo(0, 0, out name, out value, out unit, out upper, out lower, out dataType, out mode);
             Assert.Equal(new[] { reader.GetTestParameterName(0, 0), reader.GetTestParameterValue(0, 0), "dBm", "12", "8", "Double", "Output" },
                 new[] { name, value, unit, upper, lower, dataType, mode });
+
+            // a folder right under the root loops too
+            reader = Load("root-loop-tree.xml");
+            Assert.Equal(new[] { "Rssi(Low)", "Rssi(High)" }, new[] { reader.GetTestName(0), reader.GetTestName(1) });
+            Assert.Equal(new[] { "B1", "B3" }, new[] { reader.GetTestParameterValue(0, 0), reader.GetTestParameterValue(1, 0) });
         }
 
         [Fact]
@@ -89,6 +95,9 @@ namespace ElvaToTests
             Assert.Equal(publicA, publicAgain);
             Assert.Equal(privateA, privateAgain);
             Assert.NotEqual(publicA, publicB);
+            RSACryptoServiceProvider key = new RSACryptoServiceProvider();
+            key.FromXmlString(publicA);
+            Assert.Equal(2048, key.KeySize);
         }
 
         [Fact]
@@ -113,6 +122,7 @@ namespace ElvaToTests
             File.WriteAllText(changed, File.ReadAllText(signed).Replace("<Value>10</Value>", "<Value>11</Value>"));
             Assert.False(new QSPR3XTT().LoadSignedQSPRTreeFile(changed, publicKey));
             Assert.False(new QSPR3XTT().LoadSignedQSPRTreeFile(tree, publicKey));
+            Assert.Throws<FileNotFoundException>(() => new QSPR3XTT().DigSignQSPRTreeFile(TestFiles.Temp(".xml"), changed, privateKey));
             File.Delete(signed);
             File.Delete(changed);
         }
