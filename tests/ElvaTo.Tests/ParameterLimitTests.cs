@@ -17,6 +17,8 @@ namespace ElvaToTests
         [InlineData("String", 1, "a", "d", "c", false)]
         [InlineData("Boolean", 1, "1", "5", "2", true)]
         [InlineData("Double", 1, "", "5", " ", true)]
+        [InlineData("Double", 1, null, "50", "10", false)]
+        [InlineData("Int", 1, "0xZZ", "5", "0x20", false)]
         public void ParameterValueInLimits_checks_each_element_by_its_data_type(string dataType, int elements, string lower, string value, string upper, bool inLimits)
         {
             TestParameter parameter = new TestParameter();

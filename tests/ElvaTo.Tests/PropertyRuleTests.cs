@@ -76,6 +76,8 @@ namespace ElvaToTests
             Assert.Equal(new object[] { true, false }, scenarios.ConditionCheck.ToArray());
             Assert.Equal("True,False", scenarios.ConditionCheckAsString);
             Assert.Throws<Exception>(() => scenarios.ConditionCheckAsString = "True,maybe");
+            scenarios.ConditionCheckAsString = "";
+            Assert.Empty(scenarios.ConditionCheck);
 
             scenarios.DescriptionsAsString = "Low;Mid;";
             Assert.Equal(new object[] { "Low", "Mid", "" }, scenarios.Descriptions.ToArray());
@@ -83,7 +85,7 @@ namespace ElvaToTests
 
             scenarios.DontRunConditionAsString = "a,b";
             scenarios.DontRunConditionAsString = "c";
-            Assert.Equal("a,b,c", scenarios.DontRunConditionAsString);
+            Assert.Equal("c", scenarios.DontRunConditionAsString);
 
             LoopCondition condition = new LoopCondition();
             condition.LoopValuesAsString = "1,2,3";

@@ -28,6 +28,7 @@ namespace ElvaToTests
             power.UpperLimit = "12";
             power.LowerLimit = "8";
             power.Type = "Output";
+            power.ParamRID = 5000000000;
             hive.HiveProperties.Parameters.ParameterCls.Add(power);
             folder.TestList.Add(hive);
 
@@ -59,6 +60,7 @@ namespace ElvaToTests
             TestParameter powerBack = (TestParameter)Assert.Single(hiveBack.HiveProperties.Parameters.ParameterCls);
             Assert.Equal(new[] { "Power", "10", "12", "8", "Output" },
                 new[] { powerBack.Name, powerBack.Value, powerBack.UpperLimit, powerBack.LowerLimit, powerBack.Type });
+            Assert.Equal(5000000000, powerBack.ParamRID);
             LoopScenarioValues scenariosBack = Assert.IsType<FolderTest>(main.TestList[1]).Properties.Scenarios;
             Assert.Equal("True,False", scenariosBack.ConditionCheckAsString);
             Assert.Equal("Low;High", scenariosBack.DescriptionsAsString);

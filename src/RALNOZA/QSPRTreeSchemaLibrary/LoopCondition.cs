@@ -260,13 +260,11 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 		{
 			get
 			{
-				// Both accessors cast through int, so IDs outside the int range wrap to a
-				// different value.
-				return (int)this.scenarioID;
+				return this.scenarioID;
 			}
 			set
 			{
-				this.scenarioID = (int)value;
+				this.scenarioID = value;
 			}
 		}
 

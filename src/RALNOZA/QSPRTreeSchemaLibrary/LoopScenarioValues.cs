@@ -65,9 +65,9 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
                 try
                 {
                     string tValue = value;
-                    // Appends without clearing, so setting this twice duplicates entries. An empty
-                    // string adds one empty entry.
+                    // Replaces the entries. An empty string gives one empty entry.
                     string[] tStr = tValue.Split(",".ToCharArray()[0]);
+                    this.loopDontRunConds.Clear();
 
                     foreach (string tItem in tStr)
                     {
@@ -127,15 +127,17 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 				try
 				{
 					string tValue = value;
-					string[] tStr = tValue.Split(",".ToCharArray()[0]);
+					// An empty string, as an empty list is written, gives no entries.
+					string[] tStr = tValue == "" ? new string[0] : tValue.Split(",".ToCharArray()[0]);
+					this.loopSelections.Clear();
 
 					foreach (string tItem in tStr)
 					{
 						try
 						{
-							// Each piece must parse as a Boolean ("True" or "False", any case). ""
-							// or any other text throws, and entries parsed before the failure stay
-							// in the list.
+							// Each piece must parse as a Boolean ("True" or "False", any case). An
+							// empty piece or any other text throws, and entries parsed before the
+							// failure stay in the list.
 							this.loopSelections.Add(System.Boolean.Parse(tItem));
 						}
 						catch (System.Exception sEx)
@@ -199,12 +201,13 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 					// Only the first character of the separator is used for splitting, which
 					// matches while the separator is one character long.
 					string[] tStr = tValue.Split(LoopScenarioValues.DESCRIPTION_STRING_SEPARATOR.ToCharArray()[0]);
+					this.loopDescriptions.Clear();
 
 					foreach (string tItem in tStr)
 					{
 						try
 						{
-							// Appends to existing descriptions; the list is never cleared here.
+							// Replaces the earlier descriptions, cleared above.
 							this.loopDescriptions.Add(tItem);
 						}
 						catch (System.Exception sEx)

@@ -130,6 +130,7 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 		public FolderTest(string name):base(name)
 		{
 			folderProperties = new FolderTestProperties();
+			folderProperties.TestIndexCopy = this.index;
 			folderProperties.RealName = FolderTest.FOLDER;
 			folderProperties.TestName = name;
 			folderProperties.StopOnError = StopOnErrorTypes.None;

@@ -146,8 +146,7 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 		}
 		public long  ParamRID
 		{
-			// Cast to int, so RIDs outside the int range are truncated on read.
-			get { return (int) paramRID; }
+			get { return paramRID; }
 			set { paramRID = value; }
 		}
         public string ArrayParameterRIDsAsString
@@ -231,14 +230,15 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
                 bool result = true;
                 try
                 {
-                    // A null limit or value throws here. The outer catch then returns true.
-                    if (UpperLimit.Trim() == "" && LowerLimit.Trim()=="")
+                    // A null limit or value reads as blank. A hex limit that does not parse
+                    // throws, and the outer catch then returns false.
+                    if ((UpperLimit ?? "").Trim() == "" && (LowerLimit ?? "").Trim()=="")
                         return true;
                     if (this.DataType == "Boolean")
                         return true;
-                    string[] LL = LowerLimit.Split(',');
-                    string[] values = Value.Split(',');
-                    string[] UL = UpperLimit.Split(',');
+                    string[] LL = (LowerLimit ?? "").Split(',');
+                    string[] values = (Value ?? "").Split(',');
+                    string[] UL = (UpperLimit ?? "").Split(',');
                     if (this.DataType == "Int")
                     {
                         ConvertHexToInt(LL);
@@ -294,6 +294,7 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
                 }
                 catch
                 {
+                    result = false;
                 }
                 return result;
             }
