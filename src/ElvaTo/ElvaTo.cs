@@ -129,7 +129,7 @@ namespace ElvaTo
         }
 
         //-------------------------------------------------------
-        private void PrintTestParameters_V2(HiveTestProperties HiveProperties, ref TestInfo testInfo, string testIndex, int LCIndex, LoopScenarioValues scenarios)
+        private void PrintHiveTestParameters(HiveTestProperties HiveProperties, ref TestInfo testInfo, string testIndex, int LCIndex, LoopScenarioValues scenarios)
         {
            // LCIndex is -1 when the loop condition ConditionCheck is null
 
@@ -267,7 +267,7 @@ namespace ElvaTo
                         else if (folder.TestList[j].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.DotNetTest")
                         {
                             DotNetTest dotnettest = (DotNetTest)folder.TestList[j];
-                            PrintDoNetTest(dotnettest, -1, null);
+                            PrintDotNetTest(dotnettest, -1, null);
                         }
                         else if (folder.TestList[j].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.FolderTest")
                         {
@@ -301,7 +301,7 @@ namespace ElvaTo
                     TestInfo testInfo = new TestInfo(HiveTest.HiveProperties.TestName, HiveTest.HiveProperties.RealName);
 
                     // JS test params follow same pattern as DOTNET tests
-                    PrintTestParameters_V2(HiveTest.HiveProperties, ref testInfo, HiveTest.Index, -1, null);
+                    PrintHiveTestParameters(HiveTest.HiveProperties, ref testInfo, HiveTest.Index, -1, null);
 
                     TestInfos.Add(testInfo);
                 }
@@ -325,7 +325,7 @@ namespace ElvaTo
                         }
 
                         // JS test params follow same pattern as DOTNET tests
-                        PrintTestParameters_V2(HiveTest.HiveProperties, ref testInfo, HiveTest.Index, LCIndex, scenarios);
+                        PrintHiveTestParameters(HiveTest.HiveProperties, ref testInfo, HiveTest.Index, LCIndex, scenarios);
 
                         TestInfos.Add(testInfo);
 
@@ -349,17 +349,17 @@ namespace ElvaTo
         }
 
         // supports ".NET" ".JS" and "CTS" test schemas
-        private void PrintDoNetTest(DotNetTest DoNetTest, int LCIndex, LoopScenarioValues scenarios)
+        private void PrintDotNetTest(DotNetTest DotNetTest, int LCIndex, LoopScenarioValues scenarios)
         {
 
             // ignore disabled tests
-            if (DoNetTest.Properties.CheckStateTest == System.Windows.Forms.CheckState.Checked)
+            if (DotNetTest.Properties.CheckStateTest == System.Windows.Forms.CheckState.Checked)
             {
                 if (LCIndex == -1)
                 {
-                    string realName = FormatDotNetRealName(DoNetTest.DotNetProperties.RealName);
-                    TestInfo testInfo = new TestInfo(DoNetTest.DotNetProperties.TestName, realName);
-                    PrintDotNetTestParameters(DoNetTest.DotNetProperties, ref testInfo, DoNetTest.Index, LCIndex, null);
+                    string realName = FormatDotNetRealName(DotNetTest.DotNetProperties.RealName);
+                    TestInfo testInfo = new TestInfo(DotNetTest.DotNetProperties.TestName, realName);
+                    PrintDotNetTestParameters(DotNetTest.DotNetProperties, ref testInfo, DotNetTest.Index, LCIndex, null);
                     TestInfos.Add(testInfo);
                 }
                 else
@@ -367,17 +367,17 @@ namespace ElvaTo
                     // parent scenario true?
                     if (((bool)scenarios.ConditionCheck[LCIndex]))
                     {
-                        string realName = FormatDotNetRealName(DoNetTest.DotNetProperties.RealName);
+                        string realName = FormatDotNetRealName(DotNetTest.DotNetProperties.RealName);
                         TestInfo testInfo;
                         if (scenarios.Descriptions[LCIndex] != "")
                         {
-                            testInfo = new TestInfo((DoNetTest.DotNetProperties.TestName + "(" + scenarios.Descriptions[LCIndex] + ")"), realName);
+                            testInfo = new TestInfo((DotNetTest.DotNetProperties.TestName + "(" + scenarios.Descriptions[LCIndex] + ")"), realName);
                         }
                         else
                         {
-                            testInfo = new TestInfo(DoNetTest.DotNetProperties.TestName, realName);
+                            testInfo = new TestInfo(DotNetTest.DotNetProperties.TestName, realName);
                         }
-                        PrintDotNetTestParameters(DoNetTest.DotNetProperties, ref testInfo, DoNetTest.Index, LCIndex, scenarios);
+                        PrintDotNetTestParameters(DotNetTest.DotNetProperties, ref testInfo, DotNetTest.Index, LCIndex, scenarios);
                         TestInfos.Add(testInfo);
                     }
                 }
@@ -415,7 +415,7 @@ namespace ElvaTo
                         else if (Folder.TestList[i].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.DotNetTest")
                         {
                             DotNetTest dotnettest = (DotNetTest)Folder.TestList[i];
-                            PrintDoNetTest(dotnettest, j, scenarios);
+                            PrintDotNetTest(dotnettest, j, scenarios);
                         }
                         else if (Folder.TestList[i].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.FolderTest")
                         {
@@ -447,7 +447,7 @@ namespace ElvaTo
                         else if (Folder.TestList[j].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.DotNetTest")
                         {
                             DotNetTest dotnettest = (DotNetTest)Folder.TestList[j];
-                            PrintDoNetTest(dotnettest, LCIndex, parent_scenarios);
+                            PrintDotNetTest(dotnettest, LCIndex, parent_scenarios);
                         }
                         else if (Folder.TestList[j].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.FolderTest")
                         {
@@ -469,7 +469,7 @@ namespace ElvaTo
                         else if (Folder.TestList[j].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.DotNetTest")
                         {
                            DotNetTest dotnettest = (DotNetTest)Folder.TestList[j];
-                           PrintDoNetTest(dotnettest, -1, null);
+                           PrintDotNetTest(dotnettest, -1, null);
                         }
                         else if (Folder.TestList[j].GetType().ToString() == "RALNOZA.QSPRTreeSchemaLibrary.FolderTest")
                         {
