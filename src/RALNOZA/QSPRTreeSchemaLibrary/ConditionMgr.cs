@@ -131,11 +131,11 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 		{
 			get
 			{
-				return this.branchTextIndex;
+				return this.branchTestIndex;
 			}
 			set
 			{
-				this.branchTextIndex = value;
+				this.branchTestIndex = value;
 			}
 		}
 
@@ -316,7 +316,7 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 
 		private bool negateResult;
 
-		private string branchTextIndex = "";
+		private string branchTestIndex = "";
 
 		private string branchOnTestName = "";
 

@@ -18,7 +18,7 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
     {
         #region private members
         private string name;
-        private int numberOfElemets;
+        private int numberOfElements;
         private bool isDynamicArray;
         private string paramValue;
         private string unit;
@@ -49,8 +49,8 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
         }
         public int NoOfElements
         {
-            get { return numberOfElemets; }
-            set { numberOfElemets = value; }
+            get { return numberOfElements; }
+            set { numberOfElements = value; }
         }
         [DefaultValue(false)]
         public bool IsDynamicArray
