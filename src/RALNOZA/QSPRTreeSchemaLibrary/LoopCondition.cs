@@ -206,10 +206,9 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
                 // tokens and puts them into an array
                 try
                 {
-                    string tValue = value;
                     // Splits on the comma only. An empty string yields one empty entry, so the
                     // list ends with Count 1, not 0. Items that contain commas do not round-trip.
-                    string[] tStr = tValue.Split(",".ToCharArray()[0]);
+                    string[] tStr = value.Split(',');
 
                     // We should Clear the list before writing
                     this.LoopValues.Clear();

@@ -64,9 +64,8 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 			{
                 try
                 {
-                    string tValue = value;
                     // Replaces the entries. An empty string gives one empty entry.
-                    string[] tStr = tValue.Split(",".ToCharArray()[0]);
+                    string[] tStr = value.Split(',');
                     this.loopDontRunConds.Clear();
 
                     foreach (string tItem in tStr)
@@ -126,9 +125,8 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 			{
 				try
 				{
-					string tValue = value;
 					// An empty string, as an empty list is written, gives no entries.
-					string[] tStr = tValue == "" ? new string[0] : tValue.Split(",".ToCharArray()[0]);
+					string[] tStr = value == "" ? new string[0] : value.Split(',');
 					this.loopSelections.Clear();
 
 					foreach (string tItem in tStr)
@@ -197,10 +195,9 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
 				// tokens and puts them into an array
 				try
 				{
-					string tValue = value;
 					// Only the first character of the separator is used for splitting, which
 					// matches while the separator is one character long.
-					string[] tStr = tValue.Split(LoopScenarioValues.DESCRIPTION_STRING_SEPARATOR.ToCharArray()[0]);
+					string[] tStr = value.Split(LoopScenarioValues.DESCRIPTION_STRING_SEPARATOR.ToCharArray()[0]);
 					this.loopDescriptions.Clear();
 
 					foreach (string tItem in tStr)
