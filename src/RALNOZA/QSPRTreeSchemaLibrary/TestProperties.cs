@@ -44,8 +44,8 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
         /// </remarks>
         private const int CONCURRENT = 5;
         /// <summary>
-        /// One past the last attribute index. It matches the length of 6 given to bAttributeArray,
-        /// so a new attribute constant needs a larger array.
+        /// One past the last attribute index, and so the length of bAttributeArray; a new attribute
+        /// constant moves it up.
         /// </summary>
         private const int LAST_UNUSED = 6;
 
@@ -113,7 +113,7 @@ namespace RALNOZA.QSPRTreeSchemaLibrary
         /// <summary>
         /// BitArray for the attributes.
         /// </summary>
-        BitArray bAttributeArray = new BitArray(6); //Node attribute array
+        BitArray bAttributeArray = new BitArray(LAST_UNUSED); //Node attribute array
         /// <summary>
         /// Check state of the test.
         /// </summary>
